@@ -26,19 +26,6 @@ namespace TestStyles
             this.RadChart1.DefaultView.ChartArea.AxisY.Step = 10;
             this.RadChart1.DefaultView.ChartLegend.Visibility = Visibility.Collapsed;
 
-            //Random generation of people -> later used as the data source
-            Random rand = new Random(DateTime.Now.Millisecond);
-            List<Person> people = new List<Person>();
-            // The bound is redrawn by rand.Next on every pass, so the number of people is not
-            // fixed between 9 and 11. Grades fall between 15 and 99, inside the fixed 0–100 axis.
-            for (int i = 0; i < rand.Next(9, 12); i++)
-                people.Add(new Person("Person" + i, rand.Next(15, 100)));
-
-            //Remapping datasource
-            List<PersonViewModel> people_viewmodel = new List<PersonViewModel>();
-            foreach (Person person in people)
-                people_viewmodel.Add(new PersonViewModel(person));
-
             //Configuring chart
             this.RadChart1.DefaultSeriesDefinition = new BarSeriesDefinition();
             // A missing or non-Style resource becomes null here instead of throwing.
@@ -54,14 +41,32 @@ namespace TestStyles
 
             // The source is assigned after the mapping is added, so the first data binding already
             // uses these mappings.
-            this.RadChart1.ItemsSource = people_viewmodel;
+            this.RadChart1.ItemsSource = this.GeneratePeople();
+        }
+
+        private List<PersonViewModel> GeneratePeople()
+        {
+            //Random generation of people -> later used as the data source
+            Random rand = new Random(DateTime.Now.Millisecond);
+            List<Person> people = new List<Person>();
+            // The bound is redrawn by rand.Next on every pass, so the number of people is not
+            // fixed between 9 and 11. Grades fall between 15 and 99, inside the fixed 0–100 axis.
+            for (int i = 0; i < rand.Next(9, 12); i++)
+                people.Add(new Person("Person" + i, rand.Next(15, 100)));
+
+            //Remapping datasource
+            List<PersonViewModel> people_viewmodel = new List<PersonViewModel>();
+            foreach (Person person in people)
+                people_viewmodel.Add(new PersonViewModel(person));
+            return people_viewmodel;
         }
 
         /// <summary>
-        /// Clicking "Refresh Chart" currently has no effect.
+        /// Clicking "Refresh Chart" draws the chart again from newly generated people.
         /// </summary>
         void menuItem_Click(object sender, System.Windows.RoutedEventArgs args)
         {
+            this.RadChart1.ItemsSource = this.GeneratePeople();
         }
     }
 }
